@@ -1,0 +1,4 @@
+public class tempdata
+{
+    public int studentid { get; set; }
+}
