@@ -4,6 +4,10 @@ using System;
 
 public partial class DAL
 {
+    #region Open Connection String
+    string ConnectionString = ConnectionClass.connectionStringSQL();
+    #endregion
+
     public DataSet HandleShowSendSms_DAL(BEL objBELShow, int action)
     {
         SqlConnection CN = new SqlConnection(ConnectionString);

@@ -355,6 +355,33 @@ public partial class DAL
         }
         return ds;
     }
+    public DataSet selectClasswithAmount(int flg, BEL objcnt)
+    {
+        DataSet ds = new DataSet();
+        SqlConnection conn = new SqlConnection(ConnectionClass.connectionStringSQL());
+        try
+        {
+            conn.Open();
+            SqlCommand cmd = new SqlCommand("dbo.HandleClasswithAmount", conn);
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.Parameters.AddWithValue("@action", flg);
+            cmd.Parameters.AddWithValue("@parasessionID", objcnt.SessionID);
+            cmd.Parameters.AddWithValue("@BranchID", objcnt.Branchid);
+
+            SqlDataAdapter sd = new SqlDataAdapter(cmd);
+            sd.Fill(ds);
+        }
+        catch (Exception ex)
+        {
+            throw ex;
+        }
+        finally
+        {
+            conn.Close();
+            conn.Dispose();
+        }
+        return ds;
+    }
     public DataSet selectReportCardFormat_DAL(int flg, BEL objcnt)
     {
         DataSet ds = new DataSet();

@@ -15,8 +15,8 @@ public class Footer : PdfPageEventHelper
     #region Footer
     public override void OnEndPage(PdfWriter writer, Document doc)
     {
-        Font FooterFont = FontFactory.GetFont("Arial", 9, Font.BOLD, BaseColor.BLACK);
-        Font Custfont = FontFactory.GetFont("Arial", 9, Font.BOLD, BaseColor.RED);
+        Font FooterFont = FontFactory.GetFont("Arial", 9, Font.BOLD, BaseColor.Black);
+        Font Custfont = FontFactory.GetFont("Arial", 9, Font.BOLD, BaseColor.Red);
         Paragraph Footer = new Paragraph(this.footeval, FooterFont);
         Footer.Alignment = Element.ALIGN_RIGHT;
 

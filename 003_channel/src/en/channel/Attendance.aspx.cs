@@ -9,7 +9,6 @@ using System.Net;
 using System.IO;
 using System.Globalization;
 using System.Data.Entity;
-using AndroidApp.Models;
 
 public partial class Attendance : System.Web.UI.Page
 {

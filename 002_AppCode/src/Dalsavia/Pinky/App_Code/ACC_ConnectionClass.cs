@@ -11,3 +11,7 @@ public class ACC_ConnectionClass
     }
 
 }
+
+public class ConnectionClass : ACC_ConnectionClass
+{
+}

@@ -1,0 +1,4 @@
+public class GridViewSummary
+{
+    public string Column { get; set; }
+}

@@ -1,0 +1,3 @@
+public partial class Emp_Assign_Shift
+{
+}
