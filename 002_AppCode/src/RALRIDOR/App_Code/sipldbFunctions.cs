@@ -6,6 +6,6 @@ public class ConnectionCard {
     {
 
         Console.WriteLine();
-        return "Data Source=203.0.113.10;Initial Catalog=SchoolDb;Persist Security Info=True;User ID=school_user;Password=<password>";
+        return System.Configuration.ConfigurationManager.ConnectionStrings["siplCard"].ConnectionString;
     }
 }

@@ -7,7 +7,7 @@ public class ACC_ConnectionClass
 
     public static string connectionStringSQL()
     {
-        return "Data Source=203.0.113.10;Initial Catalog=schooldb;Persist Security Info=True;User ID=school;Password=<db-password>";
+        return System.Configuration.ConfigurationManager.ConnectionStrings["schooldb"].ConnectionString;
     }
 
 }
