@@ -1,5 +1,6 @@
 #!/bin/bash
-# Starts the site with what it needs from stubs/: the SQL Server stand-in (schema loaded).
+# Starts the site with what it needs from stubs/: the SQL Server stand-in (schema loaded), the HTTP
+# stand-in (SMS gateway, COSEC device), mono-fastcgi-server4 on the repo root and nginx on 127.0.0.1:8080.
 #   ./start.sh [seed.sql ...]    build if needed, start, print the URLs, wait; Ctrl-C stops everything
 #   ./start.sh --detach [...]    the same, but return once all is up
 #   ./start.sh stop              stop what a detached start started
@@ -36,13 +37,31 @@ for seed in "$@"; do seeds+=("$(cd "$(dirname "$seed")" && pwd)/$(basename "$see
 
 [ -f bin/ERPSchool.dll ] || dotnet build ERPSchool.csproj -nologo -v q || exit 1
 [ -f stubs/SqlServerStandIn/bin/SqlServerStandIn.dll ] || dotnet build stubs/SqlServerStandIn -nologo -v q || exit 1
+[ -f stubs/HttpStandIn/bin/HttpStandIn.dll ] || dotnet build stubs/HttpStandIn -nologo -v q || exit 1
 stop
 
 dotnet stubs/SqlServerStandIn/bin/SqlServerStandIn.dll --port 1433 --db "$RUN/data.sqlite" App_Data/schema.sql "${seeds[@]}" > "$RUN/sqlserver.log" 2>&1 &
 echo $! > "$RUN/sqlserver.pid"
 wait_port 1433
 
+dotnet stubs/HttpStandIn/bin/HttpStandIn.dll --port 8025 --outbox "$RUN/sms-outbox.txt" > "$RUN/http.log" 2>&1 &
+echo $! > "$RUN/http.pid"
+wait_port 8025
+
+fastcgi-mono-server4 /applications=/:"$ROOT" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 &
+echo $! > "$RUN/fastcgi.pid"
+wait_port 9000
+
+sed -e "s|@RUN@|$RUN|g" -e "s|@ROOT@|$ROOT|g" nginx.conf > "$RUN/nginx.conf"
+nginx -c "$RUN/nginx.conf" -p "$RUN" > "$RUN/nginx.log" 2>&1 &
+echo $! > "$RUN/nginx.pid"
+wait_port 8080
+
 echo "SQL Server stand-in: 127.0.0.1,1433 (data in $RUN/data.sqlite)"
+echo "HTTP stand-in (SMS gateway, COSEC device): 127.0.0.1:8025 (SMS outbox $RUN/sms-outbox.txt)"
+echo "Staff attendance:    http://127.0.0.1:8080/003_channel/src/en/channel/Attendance.aspx?data=SERIAL,MAC,CARD,ddMMyyyyHHmmss"
+echo "Student/staff:       http://127.0.0.1:8080/001_DALVATOnewapp/src/DALVATO_-_new_app/DALVATO_-_new_app/attendancestudentnempfinwithsms.aspx?data=SERIAL,MAC,CARD,ddMMyyyyHHmmss"
+echo "AutoComplete:        http://127.0.0.1:8080/002_AppCode/src/Touch_Portal/Auto_Complete/AutoComplete.asmx"
 if [ $detach = 0 ]; then
     trap 'stop; exit 0' INT TERM
     wait

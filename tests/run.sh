@@ -5,6 +5,7 @@ set -e
 cd "$(dirname "$0")/.."
 dotnet build ERPSchool.csproj -nologo -v q
 dotnet build stubs/SqlServerStandIn -nologo -v q
+dotnet build stubs/HttpStandIn -nologo -v q
 dotnet build tests/ERPSchool.Tests.csproj -nologo -v q
 export ERP_RUN_DIR=$PWD/tests/bin/run
 rm -rf "$ERP_RUN_DIR"

@@ -98,7 +98,7 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
                                 connection.Open();
                                 if (attendtype[0] == "S")
                                 {
-                                    string str1 = "SELECT dbo.StudentMaster.studentid, dbo.StudentMaster.studentname FROM dbo.StudentMaster WHERE (dbo.StudentMaster.clientid = @clientid) AND (dbo.StudentMaster.status = 1) AND (dbo.StudentMaster.BranchID = " + branchid + ")";
+                                    string str1 = "SELECT dbo.StudentMaster.studentid, dbo.StudentMaster.studentname, dbo.StudentMaster.FatherMobileNo FROM dbo.StudentMaster WHERE (dbo.StudentMaster.clientid = @clientid) AND (dbo.StudentMaster.status = 1) AND (dbo.StudentMaster.BranchID = " + branchid + ")";
                                     SqlCommand cmd1 = new SqlCommand(str1, connection);
                                     cmd1.Parameters.AddWithValue("@clientid", rfId);
                                     using (SqlDataReader reader1 = cmd1.ExecuteReader())

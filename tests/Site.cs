@@ -1,0 +1,27 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+
+// The site that tests/run.sh starts (start.sh): its pages over HTTP, and the HTTP stand-in's SMS outbox.
+public static class Site
+{
+    public const string Root = "http://127.0.0.1:8080/";
+
+    public static string Get(string path)
+    {
+        HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Root + path);
+        request.Proxy = null;
+        request.Timeout = 120000;
+        using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+        using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            return reader.ReadToEnd();
+    }
+
+    public static string[] SmsTo(string mobile)
+    {
+        string outbox = Path.Combine(Environment.GetEnvironmentVariable("ERP_RUN_DIR") ?? "run", "sms-outbox.txt");
+        if (!File.Exists(outbox)) return new string[0];
+        return File.ReadAllLines(outbox).Where(line => line.Split('\t')[3] == mobile).ToArray();
+    }
+}
