@@ -8,11 +8,27 @@ public static class Site
 {
     public const string Root = "http://127.0.0.1:8080/";
 
+    static readonly CookieContainer cookies = new CookieContainer();
+
     public static string Get(string path)
+    {
+        return Send(path, null);
+    }
+
+    // a JSON call as ASP.NET AJAX makes it, in the session of the earlier calls
+    public static string Send(string path, string json)
     {
         HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Root + path);
         request.Proxy = null;
         request.Timeout = 120000;
+        request.CookieContainer = cookies;
+        if (json != null)
+        {
+            request.Method = "POST";
+            request.ContentType = "application/json; charset=utf-8";
+            using (StreamWriter writer = new StreamWriter(request.GetRequestStream()))
+                writer.Write(json);
+        }
         using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
             return reader.ReadToEnd();
