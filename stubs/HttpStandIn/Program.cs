@@ -47,49 +47,57 @@ public static class Program
             using (client)
             using (NetworkStream stream = client.GetStream())
             {
-                string head = ReadHead(stream);
-                if (head == null) return;
-                string[] lines = head.Split(new[] { "\r\n" }, StringSplitOptions.None);
-                string[] request = lines[0].Split(' ');
-                var headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                foreach (string line in lines.Skip(1))
+                string head;
+                while ((head = ReadHead(stream)) != null)
                 {
-                    int colon = line.IndexOf(':');
-                    if (colon > 0) headers[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
-                }
-                string length;
-                byte[] body = new byte[headers.TryGetValue("Content-Length", out length) ? int.Parse(length) : 0];
-                for (int read = 0; read < body.Length;)
-                {
-                    int n = stream.Read(body, read, body.Length - read);
-                    if (n <= 0) break;
-                    read += n;
-                }
-                string target = request[1];
-                string host;
-                headers.TryGetValue("Host", out host);
-                if (target.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
-                {
-                    var uri = new Uri(target);
-                    host = uri.Authority;
-                    target = uri.PathAndQuery;
-                }
-                string path = target.Split('?')[0];
-                var query = Query(target.Contains('?') ? target.Substring(target.IndexOf('?') + 1) : "");
-                if (path.EndsWith("/sendGroupSms", StringComparison.OrdinalIgnoreCase))
-                    Reply(stream, 200, "application/json", Encoding.UTF8.GetBytes(Sms(query)));
-                else if (path.StartsWith("/device.cgi/", StringComparison.OrdinalIgnoreCase))
-                {
-                    if (!headers.ContainsKey("Authorization") || !headers["Authorization"].StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
-                        Reply(stream, 401, "text/plain", Encoding.UTF8.GetBytes("credentials required"), "WWW-Authenticate: Basic realm=\"COSEC\"\r\n");
-                    else
+                    string[] lines = head.Split(new[] { "\r\n" }, StringSplitOptions.None);
+                    string[] request = lines[0].Split(' ');
+                    var headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    foreach (string line in lines.Skip(1))
                     {
-                        string type;
-                        byte[] answer = Device(host ?? "", path.Substring("/device.cgi/".Length), query, body, out type);
-                        Reply(stream, 200, type, answer);
+                        int colon = line.IndexOf(':');
+                        if (colon > 0) headers[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
                     }
+                    string expect;
+                    if (headers.TryGetValue("Expect", out expect) && expect.Equals("100-continue", StringComparison.OrdinalIgnoreCase))
+                    {
+                        byte[] go = Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n");
+                        stream.Write(go, 0, go.Length);
+                    }
+                    string length;
+                    byte[] body = new byte[headers.TryGetValue("Content-Length", out length) ? int.Parse(length) : 0];
+                    for (int read = 0; read < body.Length;)
+                    {
+                        int n = stream.Read(body, read, body.Length - read);
+                        if (n <= 0) break;
+                        read += n;
+                    }
+                    string target = request[1];
+                    string host;
+                    headers.TryGetValue("Host", out host);
+                    if (target.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
+                    {
+                        var uri = new Uri(target);
+                        host = uri.Authority;
+                        target = uri.PathAndQuery;
+                    }
+                    string path = target.Split('?')[0];
+                    var query = Query(target.Contains('?') ? target.Substring(target.IndexOf('?') + 1) : "");
+                    if (path.EndsWith("/sendGroupSms", StringComparison.OrdinalIgnoreCase))
+                        Reply(stream, 200, "application/json", Encoding.UTF8.GetBytes(Sms(query)));
+                    else if (path.StartsWith("/device.cgi/", StringComparison.OrdinalIgnoreCase))
+                    {
+                        if (!headers.ContainsKey("Authorization") || !headers["Authorization"].StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
+                            Reply(stream, 401, "text/plain", Encoding.UTF8.GetBytes("credentials required"), "WWW-Authenticate: Basic realm=\"COSEC\"\r\n");
+                        else
+                        {
+                            string type;
+                            byte[] answer = Device(host ?? "", path.Substring("/device.cgi/".Length), query, body, out type);
+                            Reply(stream, 200, type, answer);
+                        }
+                    }
+                    else Reply(stream, 404, "text/plain", Encoding.UTF8.GetBytes("not found"));
                 }
-                else Reply(stream, 404, "text/plain", Encoding.UTF8.GetBytes("not found"));
             }
         }
         catch (IOException) { }
@@ -125,7 +133,7 @@ public static class Program
     static void Reply(NetworkStream stream, int status, string type, byte[] body, string extra = "")
     {
         string reason = status == 200 ? "OK" : status == 401 ? "Unauthorized" : "Not Found";
-        byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + " " + reason + "\r\nContent-Type: " + type + "\r\nContent-Length: " + body.Length + "\r\n" + extra + "Connection: close\r\n\r\n");
+        byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + " " + reason + "\r\nContent-Type: " + type + "\r\nContent-Length: " + body.Length + "\r\n" + extra + "\r\n");
         stream.Write(head, 0, head.Length);
         stream.Write(body, 0, body.Length);
     }

@@ -46,7 +46,7 @@ public class Currencyinword
         if (number > 9999999)
         {
             var crore = (decimal)((long)number / 10000000);
-            buffer.Append(GetNumberAsWords(crore) + (crore == 1 ? " crore" : " crores "));
+            buffer.Append(GetNumberAsWords(crore) + (crore == 1 ? " crore " : " crores "));
             number = number % 10000000;
         }
 
