@@ -47,8 +47,19 @@ public class TdsSession
                 {
                     case 0x12: Prelogin(); break;
                     case 0x10: Login(msg); break;
-                    case 0x01: SqlBatch(msg); break;
-                    case 0x03: Rpc(msg); break;
+                    case 0x01: case 0x03:
+                        try
+                        {
+                            if (type == 0x01) SqlBatch(msg); else Rpc(msg);
+                        }
+                        catch (Exception ex) when (!(ex is IOException))
+                        {
+                            var w = new TdsWriter();
+                            w.Error("request not understood: " + ex.Message);
+                            w.Bytes(Done(0xFD, 0x02, 0, 0));
+                            Send(w.ToArray());
+                        }
+                        break;
                     case 0x06: Send(Done(0xFD, 0x20, 0, 0)); break;
                     default: Send(Done(0xFD, 0, 0, 0)); break;
                 }
@@ -278,6 +289,7 @@ public class TdsReader
         var p = new TdsParam();
         p.Name = BVarChar();
         p.Output = (Byte() & 0x01) != 0;
+        if (Remaining == 0) { p.DeclType = "nvarchar"; return p; }
         p.Type = Byte();
         if (p.Type == 0xF3) { p.DeclType = "nvarchar"; p.Value = Tvp(); return p; }
         TypeInfo(p);
@@ -381,7 +393,7 @@ public class TdsReader
     {
         BVarChar(); BVarChar(); BVarChar();
         int count = UShort();
-        if (count == 0xFFFF) { Byte(); return null; }
+        if (count == 0xFFFF) { Byte(); Byte(); return null; }
         var cols = new List<TdsParam>();
         for (int i = 0; i < count; i++)
         {
