@@ -58,12 +58,6 @@ public static class Program
                         int colon = line.IndexOf(':');
                         if (colon > 0) headers[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
                     }
-                    string expect;
-                    if (headers.TryGetValue("Expect", out expect) && expect.Equals("100-continue", StringComparison.OrdinalIgnoreCase))
-                    {
-                        byte[] go = Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n");
-                        stream.Write(go, 0, go.Length);
-                    }
                     string length;
                     byte[] body = new byte[headers.TryGetValue("Content-Length", out length) ? int.Parse(length) : 0];
                     for (int read = 0; read < body.Length;)

@@ -55,7 +55,7 @@ public class TdsSession
                         catch (Exception ex) when (!(ex is IOException))
                         {
                             var w = new TdsWriter();
-                            w.Error("request not understood: " + ex.Message);
+                            w.Error(ex.Message);
                             w.Bytes(Done(0xFD, 0x02, 0, 0));
                             Send(w.ToArray());
                         }
@@ -140,7 +140,7 @@ public class TdsSession
     void Login(byte[] msg)
     {
         int requested = BitConverter.ToInt32(msg, 8);
-        string database = Utf16(msg, BitConverter.ToUInt16(msg, 68), BitConverter.ToUInt16(msg, 70));
+        string database = Encoding.Unicode.GetString(msg, BitConverter.ToUInt16(msg, 68), BitConverter.ToUInt16(msg, 70) * 2);
         if (database == "") database = "master";
         var w = new TdsWriter();
         w.EnvChange(1, database, "master");
@@ -156,11 +156,6 @@ public class TdsSession
         Send(w.ToArray());
     }
 
-    static string Utf16(byte[] msg, int offset, int chars)
-    {
-        return Encoding.Unicode.GetString(msg, offset, chars * 2);
-    }
-
     static int SkipAllHeaders(byte[] msg)
     {
         int total = BitConverter.ToInt32(msg, 0);
@@ -171,18 +166,10 @@ public class TdsSession
     {
         int start = SkipAllHeaders(msg);
         string sql = Encoding.Unicode.GetString(msg, start, msg.Length - start);
+        ExecResult result = engine.ExecuteBatch(sql, new List<TdsParam>());
         var w = new TdsWriter();
-        try
-        {
-            ExecResult result = engine.ExecuteBatch(sql, new List<TdsParam>());
-            WriteResults(w, result, 0xFD);
-            w.Bytes(Done(0xFD, result.RecordsAffected >= 0 ? 0x10 : 0, 0xC3, result.RecordsAffected));
-        }
-        catch (Exception ex)
-        {
-            w.Error(ex.Message);
-            w.Bytes(Done(0xFD, 0x02, 0, 0));
-        }
+        WriteResults(w, result, 0xFD);
+        w.Bytes(Done(0xFD, result.RecordsAffected >= 0 ? 0x10 : 0, 0xC3, result.RecordsAffected));
         Send(w.ToArray());
     }
 

@@ -129,7 +129,6 @@ public class TdsWriter
                 }
                 break;
             case 0xA5: case 0xAD: if (p.MaxLen == 0xFFFF) Long(-1); else UShort(0xFFFF); break;
-            case 0x28: case 0x29: case 0x2A: case 0x2B: Byte(0); break;
             default: Byte(0); break;
         }
     }
