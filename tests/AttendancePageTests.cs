@@ -18,6 +18,8 @@ public class AttendancePageTests
     {
         Branch(11, "SER11MAC11", "E#E");
         Db.Run("INSERT INTO dbo.EmpMaster (id, empname, mobno, BranchID, status, EmpDeviceID) VALUES (111, N'Asha Verma', '9811100011', 11, 1, 'CARD11')");
+        // a student with the same id got the day's SMS on the student page
+        Db.Run("INSERT INTO dbo.ConfrimSmsSend (SmsContent, Status, UserId, branch_Id, messageType, MsgEmpStu, CreateDate) VALUES ('DEAR RAVI', 'A', 111, 11, 'Attendance', 'STU', '2026-12-10')");
 
         string answer = Site.Get(StaffPage + "?data=$SER11,MAC11,CARD11,10122026093000");
         Site.Get(StaffPage + "?data=$SER11,MAC11,CARD11,10122026173000");
@@ -31,7 +33,7 @@ public class AttendancePageTests
         Assert.Single(sms);
         Assert.Contains("KEY11", sms[0]);
         Assert.Contains("DEAR ASHA VERMA, YOUR ATTENDANCE FOR (10-DEC-2026) HAS BEEN MARKED AT 09:30 AM", sms[0]);
-        Assert.Equal(1, Db.Query("SELECT * FROM dbo.ConfrimSmsSend WHERE branch_Id = 11 AND UserId = 111").Rows.Count);
+        Assert.Equal(1, Db.Query("SELECT * FROM dbo.ConfrimSmsSend WHERE branch_Id = 11 AND UserId = 111 AND MsgEmpStu = 'EMP'").Rows.Count);
     }
 
     [Fact]
@@ -65,19 +67,42 @@ public class AttendancePageTests
     {
         Branch(14, "SER14MAC14", "S#E");
         Db.Run("INSERT INTO dbo.StudentMaster (studentid, studentname, clientid, status, BranchID, FatherMobileNo) VALUES (141, N'Ravi Kumar', 'STU14', 1, 14, '9822200014')");
-        Db.Run("INSERT INTO dbo.EmpMaster (id, empname, mobno, BranchID, status, EmpDeviceID) VALUES (142, N'Meena Joshi', '9833300014', 14, 1, 'EMP14')");
+        Db.Run("INSERT INTO dbo.EmpMaster (id, empname, mobno, BranchID, status, EmpDeviceID) VALUES (141, N'Meena Joshi', '9833300014', 14, 1, 'EMP14')");
         Db.Run("INSERT INTO dbo.Card_Masters (CardId, Branchidfk) VALUES (143, 14)");
-        Db.Run("INSERT INTO dbo.Staff_Allotment_Card (CardId_FK, EmpId_FK) VALUES (143, 142)");
+        Db.Run("INSERT INTO dbo.Staff_Allotment_Card (CardId_FK, EmpId_FK) VALUES (143, 141)");
 
         Assert.StartsWith("$RFID=0#", Site.Get(StudentPage + "?data=$SER14,MAC14,STU14,11122026081500"));
         Site.Get(StudentPage + "?data=$SER14,MAC14,EMP14,11122026081600");
+        Site.Get(StudentPage + "?data=$SER14,MAC14,STU99,11122026081700");
 
         DataTable students = Db.Query("SELECT StuName, StuRefIdFK FROM dbo.Student_Attandence WHERE BranchId = 14 AND EmpiUniqID = 'STU14'");
         Assert.Equal("Ravi Kumar", students.Rows[0]["StuName"]);
         Assert.Equal(141, students.Rows[0]["StuRefIdFK"]);
+        Assert.Equal("08:17:00", Db.Query("SELECT PunchTime FROM dbo.Student_Attandence WHERE StuName = 'UnKnown' AND EmpiUniqID = 'STU99'").Rows[0][0]);
         DataTable staff = Db.Query("SELECT EventName, UserRefId FROM dbo.Staff_Attandence WHERE BranchId = 14");
         Assert.Equal("Meena Joshi", staff.Rows[0]["EventName"]);
         Assert.Contains("DEAR RAVI KUMAR, YOUR ATTENDANCE FOR (11-DEC-2026) HAS BEEN MARKED AT 08:15 AM", Site.SmsTo("9822200014")[0]);
         Assert.Contains("DEAR MEENA JOSHI, YOUR ATTENDANCE FOR (11-DEC-2026) HAS BEEN MARKED AT 08:16 AM", Site.SmsTo("9833300014")[0]);
+    }
+
+    [Fact]
+    public void PunchesAreKeptWhenTheSmsGatewayIsDown()
+    {
+        Branch(15, "SER15MAC15", "E#E");
+        Db.Run("INSERT INTO dbo.EmpMaster (id, empname, mobno, BranchID, status, EmpDeviceID) VALUES (151, N'Anil Rao', '9811100151', 15, 1, 'CARD151')");
+        Db.Run("INSERT INTO dbo.EmpMaster (id, empname, mobno, BranchID, status, EmpDeviceID) VALUES (152, N'Uma Rao', '9811100152', 15, 1, 'CARD152')");
+        Branch(16, "SER16MAC16", "S#E");
+        Db.Run("INSERT INTO dbo.StudentMaster (studentid, studentname, clientid, status, BranchID, FatherMobileNo) VALUES (161, N'Dev Rao', 'STU161', 1, 16, '9822200161')");
+        Db.Run("INSERT INTO dbo.StudentMaster (studentid, studentname, clientid, status, BranchID, FatherMobileNo) VALUES (162, N'Isha Rao', 'STU162', 1, 16, '9822200162')");
+
+        Site.WithoutSmsGateway(() =>
+        {
+            Assert.StartsWith("$RFID=0#", Site.Get(StaffPage + "?data=$SER15,MAC15,CARD151,10122026093000,CARD152,10122026093100"));
+            Assert.StartsWith("$RFID=0#", Site.Get(StudentPage + "?data=$SER16,MAC16,STU161,10122026093000,STU162,10122026093100"));
+        });
+
+        Assert.Equal(2, Db.Query("SELECT * FROM dbo.Staff_Attandence WHERE BranchId = 15").Rows.Count);
+        Assert.Equal(2, Db.Query("SELECT * FROM dbo.Student_Attandence WHERE BranchId = 16").Rows.Count);
+        Assert.Equal(0, Db.Query("SELECT * FROM dbo.ConfrimSmsSend WHERE branch_Id IN (15, 16)").Rows.Count);
     }
 }

@@ -148,7 +148,7 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
                                             SqlCommand cmd2 = new SqlCommand(str2, connection);
                                             cmd2.Parameters.AddWithValue("@StuName", clientname);
                                             cmd2.Parameters.AddWithValue("@PunchDate", System.Convert.ToDateTime(punchdate));
-                                            cmd2.Parameters.AddWithValue("@PunchTime", tim.ToString());
+                                            cmd2.Parameters.AddWithValue("@PunchTime", tim.ToString("HH:mm:ss"));
                                             cmd2.Parameters.AddWithValue("@Createdate", tot);
                                             cmd2.Parameters.AddWithValue("@OrgId", IpAdd);
                                             cmd2.Parameters.AddWithValue("@MachineId", IpNo);
@@ -273,9 +273,10 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
         {
             string id = "0";
             connection2.Open();
-            string Fgetmsg = "select * from ConfrimSmsSend where Status='A' and branch_Id= " + branchid + " AND convert(date,CreateDate)=@punchdate and UserId= " + empid + "";
+            string Fgetmsg = "select * from ConfrimSmsSend where Status='A' and branch_Id= " + branchid + " AND convert(date,CreateDate)=@punchdate and UserId= " + empid + " and MsgEmpStu=@MsgEmpStu";
             SqlCommand cmd1 = new SqlCommand(Fgetmsg, connection2);
             cmd1.Parameters.AddWithValue("@punchdate", punchdate);
+            cmd1.Parameters.AddWithValue("@MsgEmpStu", smgflg.ToUpper());
             using (SqlDataReader reader1 = cmd1.ExecuteReader())
             {
                 if (!reader1.HasRows)
@@ -319,12 +320,13 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
                                     connection2.Close();
                                     connection2.Open();
 
-                                    string querystra = "INSERT INTO ConfrimSmsSend(SmsContent,Status,UserId, branch_Id,messageType,MsgEmpStu,CreateDate) VALUES (@SmsContent,'A'," + empid + "," + branchid + ",'Attendance','EMP',@CreateDate)";
+                                    string querystra = "INSERT INTO ConfrimSmsSend(SmsContent,Status,UserId, branch_Id,messageType,MsgEmpStu,CreateDate) VALUES (@SmsContent,'A'," + empid + "," + branchid + ",'Attendance',@MsgEmpStu,@CreateDate)";
 
 
                                     SqlCommand cmd = new SqlCommand(querystra, connection2);
                                     cmd.Parameters.AddWithValue("@SmsContent", mess.ToUpper());
                                     cmd.Parameters.AddWithValue("@CreateDate", punchdate);
+                                    cmd.Parameters.AddWithValue("@MsgEmpStu", smgflg.ToUpper());
 
                                     int ri = cmd.ExecuteNonQuery();
                                     if (ri > 0)
@@ -365,7 +367,7 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
         }
         catch (Exception e)
         {
-            return ReqDataStr;
+            return "0";
         }
 
     }

@@ -130,7 +130,7 @@ public partial class Attendance : System.Web.UI.Page
                                             if (result > 0)
                                             {
                                                 string key = "0";
-                                                string sqlSmsConfrim = "select * from ConfrimSmsSend where Status='A' and branch_Id= @branch_Id AND convert(date,CreateDate)=@CreateDate and UserId= @UserId";
+                                                string sqlSmsConfrim = "select * from ConfrimSmsSend where Status='A' and branch_Id= @branch_Id AND convert(date,CreateDate)=@CreateDate and UserId= @UserId and MsgEmpStu='EMP'";
 
                                                 SqlCommand cmdsql = new SqlCommand(sqlSmsConfrim, connection);
                                                 cmdsql.Parameters.AddWithValue("@branch_Id", branchid);
@@ -307,7 +307,7 @@ public partial class Attendance : System.Web.UI.Page
         }
         catch (Exception)
         {
-            return ERS1;
+            return "0";
         }
     }
 }
