@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 using System.IO;
 using System.Net;
-using System.Linq;
 
 public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
 {
@@ -36,7 +35,7 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
             string[] arr1 = new string[20];
             for (int i1 = 0; i1 < Request.QueryString.Count; i1++)
             {
-                string aa = Request.QueryString[i1].ToString();
+                string aa = Request.QueryString[i1];
 
 
                 arr1 = aa.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -82,7 +81,7 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
                             string str = "SELECT IpName, IpGuestName, Branchid, SessionID,AttendanceType FROM dbo.Device_Master WHERE (IpName = @IpName) AND (Isactive = 1)";
 
                             SqlCommand cmd = new SqlCommand(str, connection);
-                            cmd.Parameters.AddWithValue("@IpName", IpNo.ToString());
+                            cmd.Parameters.AddWithValue("@IpName", IpNo);
 
                             SqlDataReader reader = cmd.ExecuteReader();
                             if (reader.HasRows)
@@ -285,14 +284,12 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
                     if (bsmst != null)
                     {
 
-                        string mobi = bsmst.MobileNo != null ? bsmst.MobileNo : null;
                         id = bsmst.SMSID.Trim();
-                        string bname = bsmst.BranchName;
                     }
                     string base_url = "http://msg.icloudsms.com/rest/services/sendSMS/sendGroupSms?AUTH_KEY=" + id + "&message=@mess&senderId=SYVARIX&routeId=1&mobileNos=@mob&smsContentType=english";
 
                     DateTime punchdat = System.Convert.ToDateTime(punchdate);
-                    string ptime = punchdat.ToShortDateString() + " " + punchtime.ToString();
+                    string ptime = punchdat.ToShortDateString() + " " + punchtime;
 
 
                     DateTime tim = System.Convert.ToDateTime(ptime);
@@ -312,8 +309,8 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
                             if (res != "0")
                             {
                                 string[] ResVal = res.Split(new char[] { ',' });
-                                string[] StatusVal = ResVal[0].ToString().Split(new char[] { ':' });
-                                if (StatusVal[1].ToString() == "\"3001\"")
+                                string[] StatusVal = ResVal[0].Split(new char[] { ':' });
+                                if (StatusVal[1] == "\"3001\"")
                                 {
                                     lblmsg.Text = "SMS sent.";
 

@@ -41,7 +41,7 @@ public partial class Attendance : System.Web.UI.Page
             string[] ss = new string[20];
             for (int i = 0; i < Request.QueryString.Count; i++)
             {
-                string scanoutput11 = Request.QueryString[i].ToString();
+                string scanoutput11 = Request.QueryString[i];
                 ss = scanoutput11.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             }
 
@@ -78,15 +78,13 @@ public partial class Attendance : System.Web.UI.Page
                             connection.Open();
                             string sqlmac = "SELECT IpName, IpGuestName, Branchid, SessionID,AttendanceType FROM dbo.Device_Master WHERE (IpName = @IpName) AND (Isactive = 1)";
                             SqlCommand cmdmac = new SqlCommand(sqlmac, connection);
-                            cmdmac.Parameters.AddWithValue("@IpName", dDetailsId.ToString());
+                            cmdmac.Parameters.AddWithValue("@IpName", dDetailsId);
                             SqlDataReader drmac = cmdmac.ExecuteReader();
                             if (drmac.HasRows)
                             {
-                                string[] attST = null;
                                 if (drmac.Read())
                                 {
                                     branchid = Convert.ToInt32(drmac["Branchid"].ToString());
-                                    attST = drmac["AttendanceType"].ToString().Split('#');
                                 }
                                 connection.Close();
 
@@ -145,9 +143,7 @@ public partial class Attendance : System.Web.UI.Page
                                                         BranchMst bd = db.BranchMsts.Where(bb => bb.BranchID == branchid && bb.Status == "A").FirstOrDefault();
                                                         if (bd != null)
                                                         {
-                                                            string bdMno = bd.MobileNo == null ? "" : bd.MobileNo;
                                                             key = bd.SMSID.Trim();
-                                                            string bdName = bd.BranchName;
                                                         }
                                                         const string baseUrl = "http://msg.icloudsms.com";
                                                         const string actionUrl = "/rest/services/sendSMS/sendGroupSms";
@@ -162,7 +158,7 @@ public partial class Attendance : System.Web.UI.Page
                                                         string URL = baseUrl + actionUrl + paramString;
 
                                                         var pdate = Convert.ToDateTime(PunchDate);
-                                                        var ptTime = pdate.ToShortDateString() + " " + time.ToString();
+                                                        var ptTime = pdate.ToShortDateString() + " " + time;
                                                         punchDate = Convert.ToDateTime(ptTime);
                                                         time = punchDate.ToString("hh:mm tt");
 
@@ -175,8 +171,8 @@ public partial class Attendance : System.Web.UI.Page
                                                             if (SMSMSG != "0")
                                                             {
                                                                 string[] arr = SMSMSG.Split(',');
-                                                                string[] testStatus = arr[0].ToString().Split(':');
-                                                                if (testStatus[1].ToString() == "\"3001\"")
+                                                                string[] testStatus = arr[0].Split(':');
+                                                                if (testStatus[1] == "\"3001\"")
                                                                 {
                                                                     lblmsg.Text = "SMS sent.";
                                                                     connection.Close();
