@@ -265,17 +265,17 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
         }
         return str;
     }
-    private string sendsms(int branchid, string punchdate, int empid, string punchtime, string uname, string mobno, string smgflg)
+    private string sendsms(int branchid, string punchdate, int userid, string punchtime, string uname, string mobno, string msgflg)
     {
 
         using (var connection2 = new SqlConnection(ConnectionString))
         {
             string id = "0";
             connection2.Open();
-            string Fgetmsg = "select * from ConfrimSmsSend where Status='A' and branch_Id= " + branchid + " AND convert(date,CreateDate)=@punchdate and UserId= " + empid + " and MsgEmpStu=@MsgEmpStu";
+            string Fgetmsg = "select * from ConfrimSmsSend where Status='A' and branch_Id= " + branchid + " AND convert(date,CreateDate)=@punchdate and UserId= " + userid + " and MsgEmpStu=@MsgEmpStu";
             SqlCommand cmd1 = new SqlCommand(Fgetmsg, connection2);
             cmd1.Parameters.AddWithValue("@punchdate", punchdate);
-            cmd1.Parameters.AddWithValue("@MsgEmpStu", smgflg.ToUpper());
+            cmd1.Parameters.AddWithValue("@MsgEmpStu", msgflg.ToUpper());
             using (SqlDataReader reader1 = cmd1.ExecuteReader())
             {
                 if (!reader1.HasRows)
@@ -317,13 +317,13 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
                                     connection2.Close();
                                     connection2.Open();
 
-                                    string querystra = "INSERT INTO ConfrimSmsSend(SmsContent,Status,UserId, branch_Id,messageType,MsgEmpStu,CreateDate) VALUES (@SmsContent,'A'," + empid + "," + branchid + ",'Attendance',@MsgEmpStu,@CreateDate)";
+                                    string querystra = "INSERT INTO ConfrimSmsSend(SmsContent,Status,UserId, branch_Id,messageType,MsgEmpStu,CreateDate) VALUES (@SmsContent,'A'," + userid + "," + branchid + ",'Attendance',@MsgEmpStu,@CreateDate)";
 
 
                                     SqlCommand cmd = new SqlCommand(querystra, connection2);
                                     cmd.Parameters.AddWithValue("@SmsContent", mess.ToUpper());
                                     cmd.Parameters.AddWithValue("@CreateDate", punchdate);
-                                    cmd.Parameters.AddWithValue("@MsgEmpStu", smgflg.ToUpper());
+                                    cmd.Parameters.AddWithValue("@MsgEmpStu", msgflg.ToUpper());
 
                                     int ri = cmd.ExecuteNonQuery();
                                     if (ri > 0)
