@@ -82,4 +82,14 @@ public class DataAccessTests
         Assert.Equal("Nepal", ds.Tables[0].Rows[0]["CountryName"]);
         Assert.Equal(1, ds.Tables[0].Rows.Count);
     }
+
+    [Fact]
+    public void AdmissionFormKeepsTheLastClassAndTheClassSought()
+    {
+        new DAL().AdmissionFrm_Insert_DAL(new BEL { FormNo = 91, StuName = "Neha", LastClass = 4, ForClass = 5, createdate = new DateTime(2026, 12, 10), Branchid = 2, SessionID = "3" }, 1);
+
+        DataTable journal = Db.Query("SELECT LastClass, ForClass FROM [#sp_Handle_Insert_Admissionform] WHERE FormNo = 91");
+        Assert.Equal(4, Convert.ToInt32(journal.Rows[0]["LastClass"]));
+        Assert.Equal(5, Convert.ToInt32(journal.Rows[0]["ForClass"]));
+    }
 }

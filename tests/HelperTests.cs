@@ -59,21 +59,25 @@ public class HelperTests
         Db.Run("INSERT INTO dbo.tbl_StuReg (StudentIDFk, StuName, StuLastName, StuGender, StuClass, StuMobileNo, Status, PaymentSucecc, CreateDate, BranchidFk) VALUES "
             + "(64, N'Isha', N'Rao', 'F', 63, '', 'A', 1, '2026-06-15 10:00:00', 52), (65, N'Kabir', N'Das', 'M', 63, '9844400065', 'A', 1, '2026-07-20 10:00:00', 52)");
 
-        DataSet due = new Class1().RetDeuDate(5, 52);
+        // one helper for all, as a page keeps it
+        Class1 helper = new Class1();
+        DataSet due = helper.RetDeuDate(5, 52);
         Assert.Equal(new DateTime(2026, 4, 10), due.Tables[0].Rows[0]["FeeDueDate"]);
+        Assert.Single(helper.RetDeuDate(4, 52).Tables[0].Rows);
 
-        DataRow school = new Class1().ReturnSchoolName(52).Tables[0].Rows[0];
+        DataRow school = helper.ReturnSchoolName(52).Tables[0].Rows[0];
         Assert.Equal("Evergreen South", school["SchoolName"]);
         Assert.Equal("0512-220000", school["ContactNum"]);
         Assert.Equal(12.5m, school["PerKMFees"]);
 
-        DataTable sold = new Class1().getOnlineSoldProspectus(52, "2026-06-01", "2026-06-30").Tables[0];
+        DataTable sold = helper.getOnlineSoldProspectus(52, "2026-06-01", "2026-06-30").Tables[0];
         Assert.Equal(1, sold.Rows.Count);
         Assert.Equal("Isha Rao", sold.Rows[0]["Studentname"]);
         Assert.Equal("Female", sold.Rows[0]["StuGender"]);
         Assert.Equal("NA", sold.Rows[0]["StuMobileNo"]);
         Assert.Equal("Class I", sold.Rows[0]["ClassName"]);
         Assert.Equal("REG64", sold.Rows[0]["SRegCode"]);
+        Assert.Equal(ConnectionState.Closed, helper.con.State);
     }
 
     [Fact]

@@ -280,8 +280,8 @@ public partial class DAL
             _cmd.Parameters.AddWithValue("@installment", obj.installment);
             _cmd.Parameters.AddWithValue("@dateEntrncTest", obj.dateEntrncTest);
             _cmd.Parameters.AddWithValue("@EntnsTestclassid", obj.EntnsTestclassid);
-            _cmd.Parameters.AddWithValue("@LastClass", obj.ForClass);
-            _cmd.Parameters.AddWithValue("@ForClass", obj.LastClass);
+            _cmd.Parameters.AddWithValue("@LastClass", obj.LastClass);
+            _cmd.Parameters.AddWithValue("@ForClass", obj.ForClass);
             _cmd.Parameters.AddWithValue("@EntrnsScore", obj.EntrnsScore);
             _cmd.Parameters.AddWithValue("@Grade", obj.Grade);
             _cmd.Parameters.AddWithValue("@LastSchoolAttended", obj.LastSchoolAttended);

@@ -50,6 +50,7 @@ public class AutoComplete : System.Web.Services.WebService
         a.con.Open();
 
         adNameValue.Fill(dtOfNameValue);
+        a.con.Close();
 
         return dtOfNameValue;
     }
@@ -86,6 +87,7 @@ public class AutoComplete : System.Web.Services.WebService
         adNameValue.SelectCommand.Parameters.AddWithValue("@sessionid", sessionid);
         a.con.Open();
         adNameValue.Fill(dtOfNameValue);
+        a.con.Close();
         return dtOfNameValue;
     }
 

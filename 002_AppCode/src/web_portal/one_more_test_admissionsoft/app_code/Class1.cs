@@ -147,8 +147,10 @@ public class Class1
 
         cmd.CommandText = strqry;
         cmd.CommandType = CommandType.Text;
-        adp.Fill(dss, "clsempcat");
-        return dss;
+        DataSet dsProspectus = new DataSet();
+        adp.Fill(dsProspectus, "clsempcat");
+        con.Close();
+        return dsProspectus;
     }
 
 
@@ -274,8 +276,10 @@ public class Class1
         }
         this.cmd.CommandText = strqry;
         this.cmd.CommandType = CommandType.Text;
-        this.adp.Fill(dss, "clsempcat");
-        return dss;
+        DataSet dsDueDate = new DataSet();
+        this.adp.Fill(dsDueDate, "clsempcat");
+        con.Close();
+        return dsDueDate;
 
     }
     //return session
@@ -627,6 +631,7 @@ public class Class1
         this.cmd.CommandText = StrName;
         this.cmd.CommandType = CommandType.Text;
         this.adp.Fill(DataSName, "clsempcat");
+        con.Close();
         return DataSName;
     }
 
