@@ -454,13 +454,13 @@ public partial class DAL
             sqlConnection.Open();
             SqlCommand sqlCommand = new SqlCommand("dbo.Handle_TransportManagement", sqlConnection);
             sqlCommand.CommandType = CommandType.StoredProcedure;
-            sqlCommand.Parameters.AddWithValue("@action", (object)flg);
-            sqlCommand.Parameters.AddWithValue("@SessionID", (object)objcnt.SessionID);
-            sqlCommand.Parameters.AddWithValue("@BranchID", (object)objcnt.Branchid);
-            sqlCommand.Parameters.AddWithValue("@ClassStrucID", (object)objcnt.ClassStrucId);
-            sqlCommand.Parameters.AddWithValue("@MonthID", (object)objcnt.Month);
-            sqlCommand.Parameters.AddWithValue("@FeeElementID", (object)objcnt.Feetype);
-            sqlCommand.Parameters.AddWithValue("@StudentID", (object)objcnt.Studentid);
+            sqlCommand.Parameters.AddWithValue("@action", flg);
+            sqlCommand.Parameters.AddWithValue("@SessionID", objcnt.SessionID);
+            sqlCommand.Parameters.AddWithValue("@BranchID", objcnt.Branchid);
+            sqlCommand.Parameters.AddWithValue("@ClassStrucID", objcnt.ClassStrucId);
+            sqlCommand.Parameters.AddWithValue("@MonthID", objcnt.Month);
+            sqlCommand.Parameters.AddWithValue("@FeeElementID", objcnt.Feetype);
+            sqlCommand.Parameters.AddWithValue("@StudentID", objcnt.Studentid);
             SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand);
             sqlDataAdapter.Fill(dataSet);
         }
@@ -491,9 +491,8 @@ public partial class DAL
             SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand);
             sqlDataAdapter.Fill(dataSet);
         }
-        catch (Exception ex1)
+        catch (Exception ex)
         {
-            Exception ex = ex1;
             throw ex;
         }
         finally

@@ -5,7 +5,6 @@ public class ConnectionCard {
     public static string ConnectionsiplCard()
     {
 
-        Console.WriteLine();
         return System.Configuration.ConfigurationManager.ConnectionStrings["siplCard"].ConnectionString;
     }
 }
