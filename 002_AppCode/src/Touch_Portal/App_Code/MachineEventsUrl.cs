@@ -45,6 +45,7 @@ public class MachineEventsUrl
             HttpWebResponse response = (HttpWebResponse)req.GetResponse();
             StreamReader result = new StreamReader(response.GetResponseStream());
             string resultsd = result.ReadToEnd();
+            result.Close();
             return resultsd;
         }
         catch
@@ -67,6 +68,7 @@ public class MachineEventsUrl
             HttpStatusCode statusCode = response.StatusCode;
             StreamReader result = new StreamReader(response.GetResponseStream());
             resultsd = result.ReadToEnd();
+            result.Close();
             return resultsd;
         }
         catch
@@ -114,6 +116,7 @@ public class MachineEventsUrl
         HttpStatusCode statusCode = response.StatusCode;
         StreamReader result = new StreamReader(response.GetResponseStream());
         resultsd = result.ReadToEnd();
+        result.Close();
         return resultsd;
     }
 
