@@ -34,7 +34,7 @@ public class HelperTests
         Assert.Equal("Nursery", single.SelectedItem.Text);
 
         DropDownList empty = new DropDownList();
-        new ACC_Class1().dropBinACC_DALlDropdown(empty, new ACC_Class1().qurofficemaster[0], "OName", "OfficeId");
+        new ACC_Class1().dropBindAllDropdown(empty, new ACC_Class1().qurofficemaster[0], "OName", "OfficeId");
         Assert.Equal(new[] { "Not Found" }, Texts(empty));
 
         DropDownList all = new DropDownList();

@@ -104,7 +104,7 @@ public class ACC_Class1
         }
         ddl.Items.FindByValue(DateTime.Now.Month.ToString()).Selected = true;
     }
-    public void dropBinACC_DALlDrpcusstommes(DropDownList ddlany, String qry, string txtfld, string valfld, string cusmess)
+    public void dropBindAllDrpcusstommes(DropDownList ddlany, String qry, string txtfld, string valfld, string cusmess)
     {
 
         if (con.State == System.Data.ConnectionState.Closed)
@@ -134,7 +134,7 @@ public class ACC_Class1
         dss.Tables.Remove("drpclsempcat");
         con.Close();
     }
-    public void dropBinACC_DALlDropdown(DropDownList ddlany, String qry, string txtfld, string valfld)
+    public void dropBindAllDropdown(DropDownList ddlany, String qry, string txtfld, string valfld)
     {
 
         if (con.State == System.Data.ConnectionState.Closed)
@@ -167,7 +167,7 @@ public class ACC_Class1
     }
 
 
-    public void dropBinACC_DALlDropdown_ItemSize(DropDownList ddlany, TextBox txt_prize, String qry, string txtfld, string valfld, string txt_price)
+    public void dropBindAllDropdown_ItemSize(DropDownList ddlany, TextBox txt_prize, String qry, string txtfld, string valfld, string txt_price)
     {
 
         if (con.State == System.Data.ConnectionState.Closed)
@@ -325,7 +325,7 @@ public class ACC_Class1
         }
     }
 
-    public void dropBinACC_DALlitem(DropDownList ddlany, String qry, string txtfld, string valfld)
+    public void dropBindAllitem(DropDownList ddlany, String qry, string txtfld, string valfld)
     {
 
         if (con.State == System.Data.ConnectionState.Closed)
