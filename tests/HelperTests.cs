@@ -32,6 +32,9 @@ public class HelperTests
         DropDownList single = new DropDownList();
         new Class1().dropBindAllDrpcusstommes(single, new Class1().qurClassName[0], "ClassNm", "ClassID", "No class");
         Assert.Equal("Nursery", single.SelectedItem.Text);
+        DropDownList onlyClass = new DropDownList();
+        new Class1().dropBindAllDropdown(onlyClass, new Class1().qurClassName[0], "ClassNm", "ClassID");
+        Assert.Equal("Nursery", onlyClass.SelectedItem.Text);
 
         DropDownList empty = new DropDownList();
         new ACC_Class1().dropBindAllDropdown(empty, new ACC_Class1().qurofficemaster[0], "OName", "OfficeId");

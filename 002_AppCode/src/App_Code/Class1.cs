@@ -386,7 +386,7 @@ public class Class1
             ddlany.Items.Insert(0, new ListItem("Select", "-1"));
             if (dss.Tables["clsempcat"].Rows.Count == 1)
             {
-                ddlany.SelectedIndex = 0;
+                ddlany.SelectedIndex = 1;
             }
         }
         else
