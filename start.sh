@@ -5,6 +5,7 @@
 #   ./start.sh --detach [...]    the same, but return once all is up
 #   ./start.sh stop              stop what a detached start started
 # ERP_RUN_DIR (default ./run) holds the SQLite data file, the logs and the pids.
+# ERP_TESTS=1 also serves the test helper pages under tests/.
 cd "$(dirname "$0")"
 ROOT=$PWD
 RUN=${ERP_RUN_DIR:-$ROOT/run}
@@ -52,7 +53,8 @@ fastcgi-mono-server4 /applications=/:"$ROOT" /socket=tcp:127.0.0.1:9000 > "$RUN/
 echo $! > "$RUN/fastcgi.pid"
 wait_port 9000
 
-sed -e "s|@RUN@|$RUN|g" -e "s|@ROOT@|$ROOT|g" nginx.conf > "$RUN/nginx.conf"
+sed -e "s|@RUN@|$RUN|g" -e "s|@ROOT@|$ROOT|g" nginx.conf |
+    if [ "$ERP_TESTS" = 1 ]; then grep -v 'location /tests/'; else cat; fi > "$RUN/nginx.conf"
 nginx -c "$RUN/nginx.conf" -p "$RUN" > "$RUN/nginx.log" 2>&1 &
 echo $! > "$RUN/nginx.pid"
 wait_port 8080

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Net;
 using Xunit;
 
 // The device endpoints as the RFID/biometric devices call them.
@@ -83,6 +84,13 @@ public class AttendancePageTests
         Assert.Equal("Meena Joshi", staff.Rows[0]["EventName"]);
         Assert.Contains("DEAR RAVI KUMAR, YOUR ATTENDANCE FOR (11-DEC-2026) HAS BEEN MARKED AT 08:15 AM", Site.SmsTo("9822200014")[0]);
         Assert.Contains("DEAR MEENA JOSHI, YOUR ATTENDANCE FOR (11-DEC-2026) HAS BEEN MARKED AT 08:16 AM", Site.SmsTo("9833300014")[0]);
+    }
+
+    [Fact]
+    public void DataAndBuildOutputAreNotServed()
+    {
+        Assert.Throws<WebException>(() => Site.Get("tests/bin/run/data.sqlite"));
+        Assert.Throws<WebException>(() => Site.Get("bin/ERPSchool.dll"));
     }
 
     [Fact]

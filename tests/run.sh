@@ -7,7 +7,7 @@ dotnet build ERPSchool.csproj -nologo -v q
 dotnet build stubs/SqlServerStandIn -nologo -v q
 dotnet build stubs/HttpStandIn -nologo -v q
 dotnet build tests/ERPSchool.Tests.csproj -nologo -v q
-export ERP_RUN_DIR=$PWD/tests/bin/run
+export ERP_RUN_DIR=$PWD/tests/bin/run ERP_TESTS=1
 rm -rf "$ERP_RUN_DIR"
 ./start.sh --detach
 trap './start.sh stop' EXIT
