@@ -19,6 +19,7 @@ public class ReportAndDeviceTests
         Assert.Equal("Nine hundred and Ninety Nine", words.GetNumberAsWords(999));
         Assert.Equal("One crore Twenty Three lakhs Forty Five thousands Six hundred and Seventy Eight", words.GetNumberAsWords(12345678));
         Assert.Equal("Twelve crores", words.GetNumberAsWords(120000000));
+        Assert.Equal("One lakh Five thousands", words.GetNumberAsWords(105000));
         Assert.Equal("One thousand Two hundred and Fifty", words.RetNumberAsWordsPaisa("1250.75"));
     }
 
