@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Net;
 using Xunit;
@@ -94,23 +95,34 @@ public class AttendancePageTests
     }
 
     [Fact]
-    public void PunchesAreKeptWhenTheSmsGatewayIsDown()
+    public void EveryPunchOfARequestIsKeptWhenNoSmsGoesOut()
     {
-        Branch(15, "SER15MAC15", "E#E");
-        Db.Run("INSERT INTO dbo.EmpMaster (id, empname, mobno, BranchID, status, EmpDeviceID) VALUES (151, N'Anil Rao', '9811100151', 15, 1, 'CARD151')");
-        Db.Run("INSERT INTO dbo.EmpMaster (id, empname, mobno, BranchID, status, EmpDeviceID) VALUES (152, N'Uma Rao', '9811100152', 15, 1, 'CARD152')");
-        Branch(16, "SER16MAC16", "S#E");
-        Db.Run("INSERT INTO dbo.StudentMaster (studentid, studentname, clientid, status, BranchID, FatherMobileNo) VALUES (161, N'Dev Rao', 'STU161', 1, 16, '9822200161')");
-        Db.Run("INSERT INTO dbo.StudentMaster (studentid, studentname, clientid, status, BranchID, FatherMobileNo) VALUES (162, N'Isha Rao', 'STU162', 1, 16, '9822200162')");
+        // the gateway is down (branches 15 and 16), or the branch has no SMS key (17 and 18)
+        foreach (int branch in new[] { 15, 16, 17, 18 })
+        {
+            bool students = branch % 2 == 0;
+            Branch(branch, "SER" + branch + "MAC" + branch, students ? "S#E" : "E#E");
+            for (int n = 1; n <= 2; n++)
+                Db.Run(students
+                    ? "INSERT INTO dbo.StudentMaster (studentid, studentname, clientid, status, BranchID, FatherMobileNo) VALUES (" + branch + n + ", N'Student " + n + "', 'C" + branch + n + "', 1, " + branch + ", '98222" + branch + n + "')"
+                    : "INSERT INTO dbo.EmpMaster (id, empname, mobno, BranchID, status, EmpDeviceID) VALUES (" + branch + n + ", N'Staff " + n + "', '98111" + branch + n + "', " + branch + ", 1, 'C" + branch + n + "')");
+        }
+        Db.Run("UPDATE dbo.BranchMst SET SMSID = NULL WHERE BranchID IN (17, 18)");
+        Func<int, string> punches = branch => (branch % 2 == 0 ? StudentPage : StaffPage)
+            + "?data=$SER" + branch + ",MAC" + branch + ",C" + branch + "1,10122026093000,C" + branch + "2,10122026093100";
 
         Site.WithoutSmsGateway(() =>
         {
-            Assert.StartsWith("$RFID=0#", Site.Get(StaffPage + "?data=$SER15,MAC15,CARD151,10122026093000,CARD152,10122026093100"));
-            Assert.StartsWith("$RFID=0#", Site.Get(StudentPage + "?data=$SER16,MAC16,STU161,10122026093000,STU162,10122026093100"));
+            Assert.StartsWith("$RFID=0#", Site.Get(punches(15)));
+            Assert.StartsWith("$RFID=0#", Site.Get(punches(16)));
         });
+        Site.Get(punches(17));
+        Site.Get(punches(18));
 
         Assert.Equal(2, Db.Query("SELECT * FROM dbo.Staff_Attandence WHERE BranchId = 15").Rows.Count);
         Assert.Equal(2, Db.Query("SELECT * FROM dbo.Student_Attandence WHERE BranchId = 16").Rows.Count);
         Assert.Equal(0, Db.Query("SELECT * FROM dbo.ConfrimSmsSend WHERE branch_Id IN (15, 16)").Rows.Count);
+        Assert.Equal(2, Db.Query("SELECT * FROM dbo.Staff_Attandence WHERE BranchId = 17").Rows.Count);
+        Assert.Equal(2, Db.Query("SELECT * FROM dbo.Student_Attandence WHERE BranchId = 18").Rows.Count);
     }
 }

@@ -284,7 +284,7 @@ public partial class attendancestudentnempfinwithsms : System.Web.UI.Page
                     if (bsmst != null)
                     {
 
-                        id = bsmst.SMSID.Trim();
+                        id = (bsmst.SMSID ?? "0").Trim();
                     }
                     string base_url = "http://msg.icloudsms.com/rest/services/sendSMS/sendGroupSms?AUTH_KEY=" + id + "&message=@mess&senderId=SYVARIX&routeId=1&mobileNos=@mob&smsContentType=english";
 

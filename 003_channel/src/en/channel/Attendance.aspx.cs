@@ -143,7 +143,7 @@ public partial class Attendance : System.Web.UI.Page
                                                         BranchMst bd = db.BranchMsts.Where(bb => bb.BranchID == branchid && bb.Status == "A").FirstOrDefault();
                                                         if (bd != null)
                                                         {
-                                                            key = bd.SMSID.Trim();
+                                                            key = (bd.SMSID ?? "0").Trim();
                                                         }
                                                         const string baseUrl = "http://msg.icloudsms.com";
                                                         const string actionUrl = "/rest/services/sendSMS/sendGroupSms";
