@@ -41,8 +41,8 @@ public partial class Attendance : System.Web.UI.Page
             string[] ss = new string[20];
             for (int i = 0; i < Request.QueryString.Count; i++)
             {
-                string scanoutput11 = Request.QueryString[i];
-                ss = scanoutput11.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                string scanoutput = Request.QueryString[i];
+                ss = scanoutput.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             }
 
             if (ss[2] != null)
@@ -291,15 +291,15 @@ public partial class Attendance : System.Web.UI.Page
     }
     public string apicall(string url)
     {
-        string ERS1 = "";
-        HttpWebRequest objHttp1 = (HttpWebRequest)WebRequest.Create(url);
+        string result = "";
+        HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
         try
         {
-            HttpWebResponse objHttpWebResponse1 = (HttpWebResponse)objHttp1.GetResponse();
-            StreamReader objStreamReader1 = new StreamReader(objHttpWebResponse1.GetResponseStream());
-            ERS1 = objStreamReader1.ReadToEnd();
-            objStreamReader1.Close();
-            return ERS1;
+            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            StreamReader reader = new StreamReader(response.GetResponseStream());
+            result = reader.ReadToEnd();
+            reader.Close();
+            return result;
         }
         catch (Exception)
         {
