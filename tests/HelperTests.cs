@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Threading;
 using System.Web.UI.WebControls;
 using Xunit;
@@ -102,7 +101,7 @@ public class HelperTests
         Process smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:8026 -c aiosmtpd.handlers.Mailbox " + maildir) { UseShellExecute = false });
         try
         {
-            for (int i = 0; i < 100 && !Listening(8026); i++) Thread.Sleep(100);
+            for (int i = 0; i < 100 && !Site.Answers(8026); i++) Thread.Sleep(100);
 
             string sent = new Class1().SendEmail("<p>Fees are due.</p>", "Fee reminder", "office@example.org", "parent1@example.org;parent2@example.org", "127.0.0.1", false, "", 8026);
 
@@ -116,18 +115,6 @@ public class HelperTests
             smtp.Kill();
         }
         Assert.Equal("False", new Class1().SendEmail("x", "x", "office@example.org", "parent1@example.org", "127.0.0.1", false, "", 8027));
-    }
-
-    static bool Listening(int port)
-    {
-        try
-        {
-            using (TcpClient client = new TcpClient("127.0.0.1", port)) return true;
-        }
-        catch (SocketException)
-        {
-            return false;
-        }
     }
 
     [Fact]

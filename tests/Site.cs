@@ -65,7 +65,8 @@ public static class Site
         }
     }
 
-    static bool Answers(int port)
+    // whether something listens on the local port
+    public static bool Answers(int port)
     {
         try
         {
