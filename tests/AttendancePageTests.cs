@@ -68,22 +68,22 @@ public class AttendancePageTests
     public void StudentAndStaffCardPunchesOnTheCombinedPage()
     {
         Branch(14, "SER14MAC14", "S#E");
-        Db.Run("INSERT INTO dbo.StudentMaster (studentid, studentname, clientid, status, BranchID, FatherMobileNo) VALUES (141, N'Ravi Kumar', 'STU14', 1, 14, '9822200014')");
+        Db.Run("INSERT INTO dbo.StudentMaster (studentid, studentname, clientid, status, BranchID, FatherMobileNo) VALUES (141, N'Ravi D''Souza', 'STU''14', 1, 14, '9822200014')");
         Db.Run("INSERT INTO dbo.EmpMaster (id, empname, mobno, BranchID, status, EmpDeviceID) VALUES (141, N'Meena Joshi', '9833300014', 14, 1, 'EMP14')");
         Db.Run("INSERT INTO dbo.Card_Masters (CardId, Branchidfk) VALUES (143, 14)");
         Db.Run("INSERT INTO dbo.Staff_Allotment_Card (CardId_FK, EmpId_FK) VALUES (143, 141)");
 
-        Assert.StartsWith("$RFID=0#", Site.Get(StudentPage + "?data=$SER14,MAC14,STU14,11122026081500"));
+        Assert.StartsWith("$RFID=0#", Site.Get(StudentPage + "?data=$SER14,MAC14,STU'14,11122026081500"));
         Site.Get(StudentPage + "?data=$SER14,MAC14,EMP14,11122026081600");
         Site.Get(StudentPage + "?data=$SER14,MAC14,STU99,11122026081700");
 
-        DataTable students = Db.Query("SELECT StuName, StuRefIdFK FROM dbo.Student_Attandence WHERE BranchId = 14 AND EmpiUniqID = 'STU14'");
-        Assert.Equal("Ravi Kumar", students.Rows[0]["StuName"]);
+        DataTable students = Db.Query("SELECT StuName, StuRefIdFK FROM dbo.Student_Attandence WHERE BranchId = 14 AND EmpiUniqID = 'STU''14'");
+        Assert.Equal("Ravi D'Souza", students.Rows[0]["StuName"]);
         Assert.Equal(141, students.Rows[0]["StuRefIdFK"]);
         Assert.Equal("08:17:00", Db.Query("SELECT PunchTime FROM dbo.Student_Attandence WHERE StuName = 'UnKnown' AND EmpiUniqID = 'STU99'").Rows[0][0]);
         DataTable staff = Db.Query("SELECT EventName, UserRefId FROM dbo.Staff_Attandence WHERE BranchId = 14");
         Assert.Equal("Meena Joshi", staff.Rows[0]["EventName"]);
-        Assert.Contains("DEAR RAVI KUMAR, YOUR ATTENDANCE FOR (11-DEC-2026) HAS BEEN MARKED AT 08:15 AM", Site.SmsTo("9822200014")[0]);
+        Assert.Contains("DEAR RAVI D'SOUZA, YOUR ATTENDANCE FOR (11-DEC-2026) HAS BEEN MARKED AT 08:15 AM", Site.SmsTo("9822200014")[0]);
         Assert.Contains("DEAR MEENA JOSHI, YOUR ATTENDANCE FOR (11-DEC-2026) HAS BEEN MARKED AT 08:16 AM", Site.SmsTo("9833300014")[0]);
     }
 
